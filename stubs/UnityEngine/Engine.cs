@@ -78,6 +78,7 @@ namespace UnityEngine
         public static void Start(string name)
         {
             Time.Reset();
+            GUI.drawn.Clear();
             Screen.lockCursor = false;
             quit = false;
             pending = null;

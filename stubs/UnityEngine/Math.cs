@@ -102,7 +102,7 @@ namespace UnityEngine
         {
             float d = (float)(radians * 180 / Math.PI) % 360;
             if (d < 0) d += 360;
-            return d >= 360 ? 0 : d;
+            return d >= 360 ? 0 : d + 0f;
         }
     }
 
