@@ -35,7 +35,7 @@ public static class Scenes
         return t;
     }
 
-    static GameObject Clear(GameObject go)
+    static GameObject Transparent(GameObject go)
     {
         go.AddComponent<Renderer>().material.color = new Color(1, 1, 1, 0);
         return go;
@@ -108,7 +108,7 @@ public static class Scenes
         GameObject mirror = Make("Mirror", null, 0, 0, 5.5f);
         mirror.tag = "Mirror";
         Sphere(mirror, 1, true);
-        GameObject message = Clear(Make("MirrorMessage", null, 0, 1.5f, 5.5f));
+        GameObject message = Transparent(Make("MirrorMessage", null, 0, 1.5f, 5.5f));
 
         GameObject exit = Make("Exit", null, 0, 0, -4.5f);
         var exitCollider = Sphere(exit, 1, false);
@@ -118,7 +118,7 @@ public static class Scenes
         music.loop = true;
         music.volume = 1;
         music.Play();
-        GameObject fullWhite = Clear(Make("FullWhite", camera.transform, 0, 0, 0.3f));
+        GameObject fullWhite = Transparent(Make("FullWhite", camera.transform, 0, 0, 0.3f));
         Hidden(fullWhite.transform);
 
         Transform sparkles = Make("Sparkles", null, 2.5f, 1.5f, 2.5f).transform;
@@ -129,7 +129,7 @@ public static class Scenes
 
         GameObject dialogBox = Make("DialogBox", camera.transform, 0, -0.12f, 0.3f);
         dialogBox.AddComponent<Animation>();
-        Transform dialogCursor = Hidden(Clear(Make("DialogCursor", camera.transform, 0, 0, 0.3f)).transform);
+        Transform dialogCursor = Hidden(Transparent(Make("DialogCursor", camera.transform, 0, 0, 0.3f)).transform);
         GameObject dialogsGO = Make("Dialogs");
         dialogsGO.AddComponent<GUIText>();
         dialogsGO.AddComponent<AudioSource>();
