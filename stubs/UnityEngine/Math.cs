@@ -141,9 +141,9 @@ namespace UnityEngine
         public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f);
     }
 
+    // Only the object's own axes are used.
     public enum Space
     {
-        World,
         Self
     }
 }

@@ -105,14 +105,9 @@ namespace UnityEngine
         // Moves along the object's own axes.
         public void Translate(Vector3 translation) => position = position + rotation * translation;
 
-        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo = Space.Self)
-        {
-            Quaternion turn = Quaternion.Euler(xAngle, yAngle, zAngle);
-            if (relativeTo == Space.Self)
-                localRotation = Quaternion.Normalize(localRotation * turn);
-            else
-                rotation = Quaternion.Normalize(turn * rotation);
-        }
+        // Turns about the object's own axes.
+        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo = Space.Self) =>
+            localRotation = Quaternion.Normalize(localRotation * Quaternion.Euler(xAngle, yAngle, zAngle));
 
         // Turns forward (+z) towards the target, with no roll.
         public void LookAt(Transform target)
