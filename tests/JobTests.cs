@@ -114,9 +114,9 @@ public class JobTests : Session
         Assert.False(Get<ControllerSystem>("Hang").playerControl);
         Assert.Equal("DialogBoxIn", Get<Animation>("DialogBox").playing);
         Assert.True(Black > 0.9f);
-        At(Find("CamDialPosition").position.x, Find("CamDialPosition").position.y, Find("CamDialPosition").position.z, View.position);
+        At(Find("CamDialPosition").position, View.position);
         Play("hold w 0.9");
-        At(chair.x, chair.y, chair.z, Find("Hang").position);
+        At(chair, Find("Hang").position);
         Assert.Equal(0, Talking);
         Play("wait 0.2");
         Assert.Equal(1, Talking);
@@ -163,12 +163,12 @@ public class JobTests : Session
         Assert.Equal("", Text);
         Assert.Equal(1, Interact.HowManyWin);
         Play("wait 0.1");
-        At(eye.x, eye.y, eye.z, View.position);
+        At(eye, View.position);
         Assert.Equal("DialogBoxOut", Get<Animation>("DialogBox").playing);
         At(-2.5f, 1.8f, 2.5f, Find("Sparkles").position);
         Transform spot = Find("Spotlight");
         Vector3 sparkles = Find("Sparkles").position, aim = sparkles - spot.position;
-        At(aim.x, aim.y, aim.z, spot.rotation * Vector3.forward * Vector3.Distance(sparkles, spot.position));
+        At(aim, spot.rotation * Vector3.forward * Vector3.Distance(sparkles, spot.position));
         Vector3 chair = Find("Hang").position;
         Play("hold w 0.5");
         Assert.NotEqual(chair.z, Find("Hang").position.z);

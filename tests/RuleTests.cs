@@ -61,7 +61,7 @@ public class RuleTests : Session
         Assert.True(Get<ControllerSystem>("Hang").playerControl);
         Assert.Equal("DialogBoxOut", Get<Animation>("DialogBox").playing);
         Assert.Equal(4, Interact.HowManyWin);
-        At(sparkles.x, sparkles.y, sparkles.z, Find("Sparkles").position);
+        At(sparkles, Find("Sparkles").position);
         Assert.Equal(1, Count("sound: screams"));
     }
 }

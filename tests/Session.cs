@@ -92,6 +92,8 @@ public abstract class Session
         return (float)(Math.Atan2(-forward.y, forward.z) * 180 / Math.PI);
     }
 
+    protected static void At(Vector3 expected, Vector3 actual) => At(expected.x, expected.y, expected.z, actual);
+
     protected static void At(float x, float y, float z, Vector3 actual)
     {
         Assert.Equal(x, actual.x, 0.01);
