@@ -1498,9 +1498,11 @@ if ((GameOver)==bb)
 			// or 25.
 			if ((dialogIndex==0)){
 				
-			// Index 0 has no hasClicked guard, so this request is made again every frame until the
-			// first press.
-			playedSound=3;
+			// Index 0 has no hasClicked guard, so the roar is requested only on the frame that
+			// first writes its line, and plays through.
+			if ((guiDialogText.text!="YAAAAAAAAAAARRRRRHH!!")){
+				playedSound=3;
+			}
 				monster.CrossFade("Monster_Monster");
 				Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 				guiDialogText.text="YAAAAAAAAAAARRRRRHH!!";
@@ -1861,6 +1863,13 @@ if ((GameOver)==bb)
 					noChoice=false; 
 					guiDialogText.text="- Maybe one head for violent father, one for lying mother\n\n- ...\n\n- I think I don't wanna know anymore.";
 					hasClicked=false;
+				}
+			}
+			
+			if ((dialogIndex==66)){if ((hasClicked==bb)){
+					// Joins the top row's path at 47, whose block comes next and runs this same
+					// frame.
+					dialogIndex=47;
 				}
 			}
 			

@@ -146,7 +146,14 @@ public class JobTests : Session
         {
             if (talk == 6)
                 BrotherToMirror();
-            Talk(WinningTalks[talk]);
+            if (talk == 5)
+            {
+                Play("wait 0.1", "click", "wait 3");
+                Assert.False(Get<AudioSource>("Dialogs").isPlaying);
+                Steps(WinningTalks[talk]);
+            }
+            else
+                Talk(WinningTalks[talk]);
             Assert.Equal(talk + 1, Interact.HowManyWin);
         }
         foreach (string sound in new[] { "next", "cries", "YAAARR", "flute" })
@@ -196,7 +203,9 @@ public class JobTests : Session
         Assert.Equal(0, Talking);
         BrotherToMirror();
         Assert.Equal(1f, Find("DialogCursor").localScale.x);
-        Talk(WinningTalks[6]);
+        Talk("k k k k r2 k k k r3");
+        Assert.Equal("No... I'm lying to myself, i can feel it...", Text);
+        Steps("k k k k k k k k r2 k");
         Assert.Equal(7, Interact.HowManyWin);
         Play("wait 1");
         Assert.True(Interact.exitCollider.isTrigger);
