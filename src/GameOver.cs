@@ -40,7 +40,7 @@ public class GameOver : MonoBehaviour
 		}
 		if (exitGame == true && !(Time.time <= waitASec))
 		{
-			CorpseGarden = false;
+			exitGame = false;
 			Application.Quit();
 		}
 		if (Input.GetMouseButtonDown(0))
