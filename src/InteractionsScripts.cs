@@ -300,7 +300,7 @@ public class InteractionsScripts : MonoBehaviour
 					dialCursorSwitch = true;
 				}
 			}
-			if (HowManyWin == 7)
+			if (HowManyWin == 7 && other == exitCollider && !lastSwitch)
 			{
 				exit.Play();
 				int num3 = 0;
