@@ -1498,8 +1498,8 @@ if ((GameOver)==bb)
 			// or 25.
 			if ((dialogIndex==0)){
 				
-			// Index 0 has no hasClicked guard, so the roar is requested only on the frame that
-			// first writes its line, and plays through.
+			// Index 0 has no hasClicked guard and runs every frame until the first press, so the
+			// roar is requested only on the frame that first writes its line, and plays through.
 			if ((guiDialogText.text!="YAAAAAAAAAAARRRRRHH!!")){
 				playedSound=3;
 			}
