@@ -125,7 +125,6 @@ int playedSound; // sound to play on the next frame, 0 = none
 	{
 
 	
-	bool bb=true;
 	
 	
 		// plays the sound requested by the dialog
@@ -165,7 +164,7 @@ int playedSound; // sound to play on the next frame, 0 = none
 		}
 		
 		// Loads the game over scene after something defined (set time)
-if ((GameOver)==bb)
+if (GameOver)
 				{
 		// waitASec is set to the moment of the fade plus 3 seconds, so the scene loads on the
 		// first frame after that. GameOver is cleared before the load, so the request is only made
@@ -204,7 +203,7 @@ if ((GameOver)==bb)
 			if ((hasClicked==false)){
 				// Keyboard advancing only works when no choice is shown. Without the noChoice
 				// check, a key would skip past a choice by adding 1.
-				if ((Input.anyKeyDown)&&(noChoice==bb)){
+				if ((Input.anyKeyDown)&&(noChoice)){
 
 
 					// Plays the click sound only when nothing else is playing, so it never cuts
@@ -319,7 +318,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 				
 					Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="gnnnnNNNNNnn...";
@@ -327,7 +326,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 				
 					noChoice=false; 
 					
@@ -340,7 +339,7 @@ if ((GameOver)==bb)
 			
 			// The top and middle choices at step 2 both reach the cry, at 3 and 12. Another press
 			// reaches 4 or 13, which returns to 2.
-			if ((dialogIndex==3)||(dialogIndex==12)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)||(dialogIndex==12)){if (hasClicked){
 					
 					
 						// Only queues the cry; Update plays it on the next frame.
@@ -354,7 +353,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==4)||(dialogIndex==13)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)||(dialogIndex==13)){if (hasClicked){
 					// hasClicked is left true, and the step-2 block sits earlier in Update. The
 					// choice is therefore shown again on the next frame, without another press.
 					dialogIndex=2;
@@ -363,7 +362,7 @@ if ((GameOver)==bb)
 			
 			// The bottom choice at step 2 leads to 22, the lullaby path, which runs one press at a
 			// time through 28.
-			if ((dialogIndex==22)){if ((hasClicked==bb)){
+			if ((dialogIndex==22)){if (hasClicked){
 				
 					Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="nnnnnnn...";
@@ -371,7 +370,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==23)){if ((hasClicked==bb)){
+			if ((dialogIndex==23)){if (hasClicked){
 				
 					Vbaby.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="Lullaby...\n\nand good night...";
@@ -379,28 +378,28 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==24)){if ((hasClicked==bb)){
+			if ((dialogIndex==24)){if (hasClicked){
 				
 					guiDialogText.text="With roses bedight...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==25)){if ((hasClicked==bb)){
+			if ((dialogIndex==25)){if (hasClicked){
 				
 					guiDialogText.text="With lilies...\n\no'er spread...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==26)){if ((hasClicked==bb)){
+			if ((dialogIndex==26)){if (hasClicked){
 				
 					guiDialogText.text="is baby's wee bed...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==27)){if ((hasClicked==bb)){
+			if ((dialogIndex==27)){if (hasClicked){
 					
 					Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
 					baby.CrossFade("Baby_zzzz",1.50f);
@@ -410,7 +409,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==28)){if ((hasClicked==bb)){
+			if ((dialogIndex==28)){if (hasClicked){
 				
 					
 					Vbaby.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -422,7 +421,7 @@ if ((GameOver)==bb)
 			// A winning ending clears the text, closes the conversation, returns control to the
 			// interaction script and counts one more win. dialogIndex goes back to 0 so the next
 			// conversation starts from its opening line.
-			if ((dialogIndex==29)){if ((hasClicked==bb)){
+			if ((dialogIndex==29)){if (hasClicked){
 					guiDialogText.text="";
 					whosTalking=0;
 					InteractScript.dialogModeSwitch=true;
@@ -449,7 +448,7 @@ if ((GameOver)==bb)
 				guiDialogText.text="Hi Mom";
 			}
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 				
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Oh dear, it's you my son, how do you do?";
@@ -457,7 +456,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 				
 					noChoice=false; 
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -466,7 +465,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==3)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Not now, mommy is busy";
@@ -474,7 +473,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==4)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)){if (hasClicked){
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="As usual... But I will talk to you now, like it or not.";
 					hasClicked=false;
@@ -501,7 +500,7 @@ if ((GameOver)==bb)
 			
 			// Shows its line and moves to 75 but clears hasClicked. The step-75 choice block
 			// therefore does not run now, and the next press moves on to 76, the monologue.
-			if ((dialogIndex==86)){if ((hasClicked==bb)){
+			if ((dialogIndex==86)){if (hasClicked){
 				
 					
 						mother.CrossFade("Mother_Stand",0.2f);
@@ -514,7 +513,7 @@ if ((GameOver)==bb)
 			}
 
 			
-			if ((dialogIndex==12)){if ((hasClicked==bb)){
+			if ((dialogIndex==12)){if (hasClicked){
 				
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -529,7 +528,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==53)){if ((hasClicked==bb)){
+			if ((dialogIndex==53)){if (hasClicked){
 					
 					noChoice=false; 
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -538,7 +537,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==54)){if ((hasClicked==bb)){
+			if ((dialogIndex==54)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -551,7 +550,7 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==63)){if ((hasClicked==bb)){
+			if ((dialogIndex==63)){if (hasClicked){
 					
 					
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
@@ -561,7 +560,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==64)){if ((hasClicked==bb)){
+			if ((dialogIndex==64)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
@@ -572,14 +571,14 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==73)){if ((hasClicked==bb)){
+			if ((dialogIndex==73)){if (hasClicked){
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="I saw you kill him, before hanging yourself in his bedroom";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==74)){if ((hasClicked==bb)){
+			if ((dialogIndex==74)){if (hasClicked){
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
@@ -590,7 +589,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==22)){if ((hasClicked==bb)){
+			if ((dialogIndex==22)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Why do you look so serious? Smile!";
@@ -598,7 +597,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==23)){if ((hasClicked==bb)){
+			if ((dialogIndex==23)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="I don't want to smile to fake happiness..";
@@ -606,7 +605,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==24)){if ((hasClicked==bb)){
+			if ((dialogIndex==24)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -617,7 +616,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==25)){if ((hasClicked==bb)){
+			if ((dialogIndex==25)){if (hasClicked){
 					
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
@@ -634,7 +633,7 @@ if ((GameOver)==bb)
 
 			
 			
-			if ((dialogIndex==75)){if ((hasClicked==bb)){
+			if ((dialogIndex==75)){if (hasClicked){
 				
 					noChoice=false; 
 					
@@ -647,21 +646,21 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==76)){if ((hasClicked==bb)){
+			if ((dialogIndex==76)){if (hasClicked){
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="You've always hated father, he was quite horrible with you,\n\nbut instead of facing thruths, you just smile over it as if\n\neverything's fine!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==77)){if ((hasClicked==bb)){
+			if ((dialogIndex==77)){if (hasClicked){
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="You never wanted children and you hate us for being born\n\nfrom him! You even tried to kill me when I was younger!!\n\nSomehow I did survive, but unable to move nor talk";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==78)){if ((hasClicked==bb)){
+			if ((dialogIndex==78)){if (hasClicked){
 				
 					Vmother.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
@@ -673,7 +672,7 @@ if ((GameOver)==bb)
 			}
 			
 			// 79 is the only ending for mother, and it always counts as a win.
-			if ((dialogIndex==79)){if ((hasClicked==bb)){
+			if ((dialogIndex==79)){if (hasClicked){
 					
 					guiDialogText.text="";
 					whosTalking=0;
@@ -689,7 +688,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==85)){if ((hasClicked==bb)){
+			if ((dialogIndex==85)){if (hasClicked){
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
@@ -699,7 +698,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==95)){if ((hasClicked==bb)){
+			if ((dialogIndex==95)){if (hasClicked){
 					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
@@ -731,7 +730,7 @@ if ((GameOver)==bb)
 				guiDialogText.text="Heeeey sweetheart!";
 			}
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 				
 					VspiderQueen.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="Hello miss Mona...";
@@ -739,7 +738,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 				
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="You had a very hard time my poor little boy, come here let\n\nme hug you...";
@@ -747,7 +746,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==3)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)){if (hasClicked){
 					
 					
 						
@@ -758,7 +757,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==4)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)){if (hasClicked){
 					
 						
 					
@@ -767,7 +766,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==5)){if ((hasClicked==bb)){
+			if ((dialogIndex==5)){if (hasClicked){
 					
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="You can't blame yourself for all the suffering done, it's not\n\nyour fault at all. You didn't know how things would turn out.\n\nYou only asked for a taste of a hug, that was so cute!";
@@ -775,7 +774,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==6)){if ((hasClicked==bb)){
+			if ((dialogIndex==6)){if (hasClicked){
 				
 					
 						
@@ -786,21 +785,21 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==7)){if ((hasClicked==bb)){
+			if ((dialogIndex==7)){if (hasClicked){
 				
 					guiDialogText.text="Bad things just keep happening around me, I was in shock by\n\nthe death of brother, the suicide of mother... all I asked was\n\njust a hug from the only person who could give one to me!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==8)){if ((hasClicked==bb)){
+			if ((dialogIndex==8)){if (hasClicked){
 				
 					guiDialogText.text="I can't keep on with all this madness in my mind... I'll just\n\nbecome more and more depressed... I don't want to fight\n\nanymore... I want my mind full of good things! Please help me...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==9)){if ((hasClicked==bb)){
+			if ((dialogIndex==9)){if (hasClicked){
 					
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -812,7 +811,7 @@ if ((GameOver)==bb)
 			// The losing ending, reached after 10 or 63. It closes the conversation without giving
 			// control back to the interaction script. It also starts a black fade lasting about
 			// five seconds (speed 0.2), and Update loads the GameOver scene 3 seconds later.
-			if ((dialogIndex==10)||(dialogIndex==63)){if ((hasClicked==bb)){
+			if ((dialogIndex==10)||(dialogIndex==63)){if (hasClicked){
 					
 					
 					VspiderQueen.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -831,7 +830,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==16)){if ((hasClicked==bb)){
+			if ((dialogIndex==16)){if (hasClicked){
 					
 					guiDialogText.text="I knew you were his mistress, and when the monster came out,\n\neverything turned red... Rage, blood, death, everywhere... It's\n\nthe scariest thing of my life...";
 					hasClicked=false;
@@ -839,14 +838,14 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==17)){if ((hasClicked==bb)){
+			if ((dialogIndex==17)){if (hasClicked){
 				
 					guiDialogText.text="You've always been good to me, even now you're trying to\n\nease my pain... But I can't keep on being so passive, blame the\n\nothers, get depressed and endure silently...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==18)){if ((hasClicked==bb)){
+			if ((dialogIndex==18)){if (hasClicked){
 					
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -855,7 +854,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==19)){if ((hasClicked==bb)){
+			if ((dialogIndex==19)){if (hasClicked){
 					
 				
 							VspiderQueen.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -876,7 +875,7 @@ if ((GameOver)==bb)
 			
 
 			
-			if ((dialogIndex==26)){if ((hasClicked==bb)){
+			if ((dialogIndex==26)){if (hasClicked){
 				
 					
 					guiDialogText.text="It was predictable! There was nothing I could do! You've\n\nalways been the only person kind to me!";
@@ -885,7 +884,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==27)){if ((hasClicked==bb)){
+			if ((dialogIndex==27)){if (hasClicked){
 				
 					
 					guiDialogText.text="But being father's mistress it HAD to turn out ugly someday!\n\nYou knew it would happen! you knew me since I was a kid!";
@@ -893,7 +892,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==28)){if ((hasClicked==bb)){
+			if ((dialogIndex==28)){if (hasClicked){
 					
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -907,7 +906,7 @@ if ((GameOver)==bb)
 			
 			// Reached by a press after 23. This ends the conversation with no win and no game
 			// over, so it can be played again.
-			if ((dialogIndex==24)){if ((hasClicked==bb)){
+			if ((dialogIndex==24)){if (hasClicked){
 				
 					VspiderQueen.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
@@ -921,14 +920,14 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==13)){if ((hasClicked==bb)){
+			if ((dialogIndex==13)){if (hasClicked){
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Come here my boy...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==14)){if ((hasClicked==bb)){
+			if ((dialogIndex==14)){if (hasClicked){
 					
 					VspiderQueen.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="I feel... sleepy...";
@@ -939,7 +938,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==61)){if ((hasClicked==bb)){
+			if ((dialogIndex==61)){if (hasClicked){
 					
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -948,7 +947,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==62)){if ((hasClicked==bb)){
+			if ((dialogIndex==62)){if (hasClicked){
 					VspiderQueen.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
 					guiDialogText.text="You're right... It's so hard to struggle against a life you didn't\n\nasked for...";
@@ -956,7 +955,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==23)){if ((hasClicked==bb)){
+			if ((dialogIndex==23)){if (hasClicked){
 				
 					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Fine, no need to freak out...";
@@ -999,7 +998,7 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 				
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
@@ -1008,7 +1007,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 					bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="I guess I can't say I'm fine, but you already know... you were\n\nthere when it all happened...";
@@ -1016,7 +1015,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==3)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Yeah I saw it all, I saw everything, but the monster burned\n\nmy eye, it did hurt a lot! But everything's fine now, right?\n\nHe can keep my eye... Let's do something fun.. Let's play!";
@@ -1024,7 +1023,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==4)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)){if (hasClicked){
 					bestFriend.CrossFade("BestFriend_Stand",0.3f);
 						
 					noChoice=false; 
@@ -1034,7 +1033,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==5)){if ((hasClicked==bb)){
+			if ((dialogIndex==5)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="It's the monster... when he appeared, everything went blurry!\n\nI felt like disappearing for a while... Then I was here, dunno\n\nwhy... Anyway, now I can forget about dating girls...";
@@ -1042,7 +1041,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==6)){if ((hasClicked==bb)){
+			if ((dialogIndex==6)){if (hasClicked){
 							bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="You weren't dating any girl before anyway...";
@@ -1050,7 +1049,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==7)){if ((hasClicked==bb)){
+			if ((dialogIndex==7)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Hahahahahaha! You're right, and since we're dead, we should\n\njust have some fun, ease our mind by playing some games!";
@@ -1058,7 +1057,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==8)){if ((hasClicked==bb)){
+			if ((dialogIndex==8)){if (hasClicked){
 							bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="Not now... maybe later...";
@@ -1068,7 +1067,7 @@ if ((GameOver)==bb)
 			
 			// Every non-winning exit ends here: the press after 8, 18, 37, 63 or 81. Control
 			// returns without a win.
-			if ((dialogIndex==9)||(dialogIndex==19)||(dialogIndex==38)||(dialogIndex==64)||(dialogIndex==82)){if ((hasClicked==bb)){
+			if ((dialogIndex==9)||(dialogIndex==19)||(dialogIndex==38)||(dialogIndex==64)||(dialogIndex==82)){if (hasClicked){
 					
 								VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 								bestFriend.CrossFade("BestFriend_Stand",0.3f);
@@ -1082,7 +1081,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==14)){if ((hasClicked==bb)){
+			if ((dialogIndex==14)){if (hasClicked){
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 								bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
@@ -1091,7 +1090,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==15)){if ((hasClicked==bb)){
+			if ((dialogIndex==15)){if (hasClicked){
 				
 					bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -1100,14 +1099,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==16)){if ((hasClicked==bb)){
+			if ((dialogIndex==16)){if (hasClicked){
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Yeah we did all that, and we can do it again right now!\n\nCome on, let's do it!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==17)){if ((hasClicked==bb)){
+			if ((dialogIndex==17)){if (hasClicked){
 						
 					noChoice=false; 
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -1116,7 +1115,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==18)){if ((hasClicked==bb)){
+			if ((dialogIndex==18)){if (hasClicked){
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Huuumm... Maybe you should rest a bit, you look tired...";
 					hasClicked=false;
@@ -1124,7 +1123,7 @@ if ((GameOver)==bb)
 			}
 
 			
-			if ((dialogIndex==27)){if ((hasClicked==bb)){
+			if ((dialogIndex==27)){if (hasClicked){
 					
 					guiDialogText.text="wait... that's what we did... I've never been able to move since\n\nmother...almost killed me...How did we play?...you...";
 					// Moved to 70, so the next press reaches 71, the winning path.
@@ -1135,7 +1134,7 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==37)){if ((hasClicked==bb)){
+			if ((dialogIndex==37)){if (hasClicked){
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="Arrrr whatever... We'll talk again later!";
@@ -1145,14 +1144,14 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==24)){if ((hasClicked==bb)){
+			if ((dialogIndex==24)){if (hasClicked){
 				
 					guiDialogText.text="You're my best friend, you helped me out to keep my sanity\n\nwhen madness came and almost had me...I don't think I would\n\nhave survived without you...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==25)){if ((hasClicked==bb)){
+			if ((dialogIndex==25)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Down",0.3f);
 					
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
@@ -1164,7 +1163,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==61)){if ((hasClicked==bb)){
+			if ((dialogIndex==61)){if (hasClicked){
 				
 					bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -1174,7 +1173,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==62)){if ((hasClicked==bb)){
+			if ((dialogIndex==62)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="That's what you think, I'll get you next time!";
@@ -1182,7 +1181,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==63)){if ((hasClicked==bb)){
+			if ((dialogIndex==63)){if (hasClicked){
 				
 					
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -1193,7 +1192,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==81)){if ((hasClicked==bb)){
+			if ((dialogIndex==81)){if (hasClicked){
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -1203,7 +1202,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==71)){if ((hasClicked==bb)){
+			if ((dialogIndex==71)){if (hasClicked){
 				
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
@@ -1212,20 +1211,20 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==72)){if ((hasClicked==bb)){
+			if ((dialogIndex==72)){if (hasClicked){
 					guiDialogText.text="...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==73)){if ((hasClicked==bb)){
+			if ((dialogIndex==73)){if (hasClicked){
 				
 					guiDialogText.text="Even though you prevented me from becoming mad...\n\nIn moments when reality was unbearable... I want to face\n\nreality now. I won't talk to you anymore.";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==74)){if ((hasClicked==bb)){
+			if ((dialogIndex==74)){if (hasClicked){
 					
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					bestFriend.CrossFade("BestFriend_Stand",0.3f);
@@ -1235,7 +1234,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==75)){if ((hasClicked==bb)){
+			if ((dialogIndex==75)){if (hasClicked){
 					
 					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
@@ -1244,7 +1243,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==76)){if ((hasClicked==bb)){
+			if ((dialogIndex==76)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Down",0.3f);
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="I know...";
@@ -1254,7 +1253,7 @@ if ((GameOver)==bb)
 			
 			
 			// 77 is the only winning ending for the best friend.
-			if ((dialogIndex==77)){if ((hasClicked==bb)){
+			if ((dialogIndex==77)){if (hasClicked){
 					
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
@@ -1294,7 +1293,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 					maid.CrossFade("Maid_Stand",0.3f);
 					Vmaid.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="Hello...?";
@@ -1302,7 +1301,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 					maid.CrossFade("Maid_Blabla",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I've got to clean everything, it's sooooo dirty!";
@@ -1310,7 +1309,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==3)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)){if (hasClicked){
 					maid.CrossFade("Maid_Stand",0.3f);
 					Vmaid.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="You shouldn't worry about this here you know... Hey, you are\n\nmy cleaning lady, right? Can you tell me why you're here?";
@@ -1318,7 +1317,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==4)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)){if (hasClicked){
 						maid.CrossFade("Maid_Blabla",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I must clean everything, i see dirty messy everywhere!";
@@ -1326,7 +1325,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==5)){if ((hasClicked==bb)){
+			if ((dialogIndex==5)){if (hasClicked){
 				maid.CrossFade("Maid_Stand",0.3f);
 					
 						
@@ -1337,7 +1336,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==6)){if ((hasClicked==bb)){
+			if ((dialogIndex==6)){if (hasClicked){
 				maid.CrossFade("Maid_Blabla",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I would, but I can't, I lost my hand, but as soon\n\nas I find them, I will!";
@@ -1349,7 +1348,7 @@ if ((GameOver)==bb)
 			
 			// A non-winning exit, reached by the press after 6, 25, 28 or 38. The index 39 case is
 			// only reached this way.
-			if ((dialogIndex==7)||(dialogIndex==26)||(dialogIndex==29)||(dialogIndex==39)){if ((hasClicked==bb)){
+			if ((dialogIndex==7)||(dialogIndex==26)||(dialogIndex==29)||(dialogIndex==39)){if (hasClicked){
 					Vmaid.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
 								maid.CrossFade("Maid_Stand",0.3f);
@@ -1363,7 +1362,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==25)){if ((hasClicked==bb)){
+			if ((dialogIndex==25)){if (hasClicked){
 				maid.CrossFade("Maid_Blabla",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="If you don't know, how would I know? I'm not supposed\n\nto be here...";
@@ -1371,7 +1370,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==15)){if ((hasClicked==bb)){
+			if ((dialogIndex==15)){if (hasClicked){
 				maid.CrossFade("Maid_Stand",0.3f);
 					Vmaid.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="You seem lost, and I'd like to help you, but you need to tell\n\nme everything you remember before being here.";
@@ -1379,7 +1378,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==16)){if ((hasClicked==bb)){
+			if ((dialogIndex==16)){if (hasClicked){
 						maid.CrossFade("Maid_Blabla",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I remember... I was cleaning in the hall, and then I heard the\n\nscreams, objects being crushed in the living room... so I went\n\nto see if some accident happened and then...I saw the monster...";
@@ -1387,14 +1386,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==17)){if ((hasClicked==bb)){
+			if ((dialogIndex==17)){if (hasClicked){
 				maid.CrossFade("Maid_FreakOut",0.3f);
 					guiDialogText.text="There was blood everywhere... I saw dead bodies, and the next\n\nthing I barely remember...is my neck being broken...\n\nby the monster... MY NECK IS BROKEN!!!!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==18)){if ((hasClicked==bb)){
+			if ((dialogIndex==18)){if (hasClicked){
 				maid.CrossFade("Maid_Stand",0.3f);
 					
 						
@@ -1405,7 +1404,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==28)){if ((hasClicked==bb)){
+			if ((dialogIndex==28)){if (hasClicked){
 				
 					// Queues the scream, which Update plays on the next frame.
 					playedSound=2;
@@ -1416,7 +1415,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==38)){if ((hasClicked==bb)){
+			if ((dialogIndex==38)){if (hasClicked){
 					playedSound=2;
 					maid.CrossFade("Maid_FreakOut",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
@@ -1426,7 +1425,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==19)){if ((hasClicked==bb)){
+			if ((dialogIndex==19)){if (hasClicked){
 				maid.CrossFade("Maid_Stand",0.3f);
 						
 						
@@ -1435,28 +1434,28 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==20)){if ((hasClicked==bb)){
+			if ((dialogIndex==20)){if (hasClicked){
 						
 					guiDialogText.text="I know what this corpse garden is... I imagined it a long time\n\nago... After my body stopped working as a kid, not able to talk\n\nto anyone...I imagined that at the end of my life...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==21)){if ((hasClicked==bb)){
+			if ((dialogIndex==21)){if (hasClicked){
 						
 					guiDialogText.text="All the things I could not say, or express... I could finally\n\nclarify my feelings to my family... But now that I'm dead and\n\nI'm inside it, there are things I don't understand...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==22)){if ((hasClicked==bb)){
+			if ((dialogIndex==22)){if (hasClicked){
 					
 					guiDialogText.text="If this is my corpse garden, why is the monster in it?\n\nIs he dead? There should be only the deads I can talk to...\n\nand I don't know him!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==23)){if ((hasClicked==bb)){
+			if ((dialogIndex==23)){if (hasClicked){
 				maid.CrossFade("Maid_Blabla",0.3f);
 					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="You do know him... as we all do know him... go and talk to\n\nhim. Please... Make this nightmare stop...";
@@ -1464,7 +1463,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==24)){if ((hasClicked==bb)){
+			if ((dialogIndex==24)){if (hasClicked){
 				maid.CrossFade("Maid_Down",0.3f);	// down animation
 					
 					Vmaid.localScale=new Vector3(0.01f, 0.01f, 0.01f);
@@ -1509,7 +1508,7 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 					
 					Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					monster.CrossFade("Monster_Stand");
@@ -1518,7 +1517,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 					
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
@@ -1527,7 +1526,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==3)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)){if (hasClicked){
 					
 					monster.CrossFade("Monster_Stand");
 						
@@ -1540,17 +1539,17 @@ if ((GameOver)==bb)
 			
 			// The middle and bottom choices at step 3 join the top one. The step-4 block comes
 			// later in Update and still sees the press, so its line shows in this same frame.
-			if ((dialogIndex==13)){if ((hasClicked==bb)){
+			if ((dialogIndex==13)){if (hasClicked){
 					dialogIndex=4;
 				}
 			}
 			
-			if ((dialogIndex==23)){if ((hasClicked==bb)){
+			if ((dialogIndex==23)){if (hasClicked){
 					dialogIndex=4;
 				}
 			}
 			
-			if ((dialogIndex==4)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					
@@ -1559,7 +1558,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==5)){if ((hasClicked==bb)){
+			if ((dialogIndex==5)){if (hasClicked){
 					monster.CrossFade("Monster_Stand");
 						
 					noChoice=false; 
@@ -1571,7 +1570,7 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==6)){if ((hasClicked==bb)){
+			if ((dialogIndex==6)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="YOUR GOD WILL LET ME RAPE YOU DEAD BODY OVER\n\nAND OVER AND YOU WILL ENDURE SILENTLY AS YOU\n\nWON'T BE ABLE TO DO ANYTHING AT ALL!!";
@@ -1582,7 +1581,7 @@ if ((GameOver)==bb)
 			
 			// Exits without a win, reached by the press after 6 or 15. Only the path through 25 to
 			// 35 wins.
-			if ((dialogIndex==7)||(dialogIndex==16)){if ((hasClicked==bb)){
+			if ((dialogIndex==7)||(dialogIndex==16)){if (hasClicked){
 					Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					
 								monster.CrossFade("Monster_Stand");
@@ -1596,7 +1595,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==15)){if ((hasClicked==bb)){
+			if ((dialogIndex==15)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I'LL HAUNT YOUR DEAD SOUL AND SCREW IT!! I'LL USE\n\nYOUR DEAD SKIN TO WIPE MY ASS WHILE I'LL CRUSH\n\nYOUR SANITY AND MIND";
@@ -1604,7 +1603,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==25)){if ((hasClicked==bb)){
+			if ((dialogIndex==25)){if (hasClicked){
 				
 				Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 				monster.CrossFade("Monster_Stand");
@@ -1613,7 +1612,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==26)){if ((hasClicked==bb)){
+			if ((dialogIndex==26)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I'VE CRUSHED YOUR CHEST SO YOUR RIBS SPLASHED\n\nTHROUGH YOU AND SPRUNG OUT FROM YOUR BACK!!";
@@ -1621,7 +1620,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==27)){if ((hasClicked==bb)){
+			if ((dialogIndex==27)){if (hasClicked){
 				monster.CrossFade("Monster_Stand");
 				Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="YOU BEAT EVERYBODY, YOU ALWAYS YELL!!";
@@ -1629,7 +1628,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==28)){if ((hasClicked==bb)){
+			if ((dialogIndex==28)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I'LL MAKE YOU SWALLOW YOUR OWN BALLS!!";
@@ -1637,7 +1636,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==29)){if ((hasClicked==bb)){
+			if ((dialogIndex==29)){if (hasClicked){
 				monster.CrossFade("Monster_Stand");
 				Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="MOTHER KILLED BROTHER, I SAW IT ALL!! I ONLY \n\nASKED A HUG FROM YOUR MISTRESS!! YOU CAME IN\n\nDRUNK AND YELLED AT US!!";
@@ -1645,7 +1644,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==30)){if ((hasClicked==bb)){
+			if ((dialogIndex==30)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="YOU'RE SUCH A FAGGOT YOU DON'T NEED BALLS!";
@@ -1653,7 +1652,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==31)){if ((hasClicked==bb)){
+			if ((dialogIndex==31)){if (hasClicked){
 				monster.CrossFade("Monster_Stand");
 				Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="YOU BEAT THE SHIT OUT OF US! WE DID NOTHING!\n\nYOU KILLED US!! YOU'RE JUST LIKE MOTHER!\n\nYOU'RE A MURDERER!! YOU'RE A MONSTER!!!";
@@ -1661,7 +1660,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==32)){if ((hasClicked==bb)){
+			if ((dialogIndex==32)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
 					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
 					guiDialogText.text="I AM A MONSTER!!\n\nI AM A MURDERER!!\n\nAND I FUCKING HATE YOU!!";
@@ -1669,7 +1668,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==33)){if ((hasClicked==bb)){
+			if ((dialogIndex==33)){if (hasClicked){
 					playedSound=3;
 					monster.CrossFade("Monster_Death");
 					
@@ -1678,7 +1677,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==34)){if ((hasClicked==bb)){
+			if ((dialogIndex==34)){if (hasClicked){
 				
 					Vmonster.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 					guiDialogText.text="WHAT?!";
@@ -1686,7 +1685,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==35)){if ((hasClicked==bb)){
+			if ((dialogIndex==35)){if (hasClicked){
 				
 					
 					guiDialogText.text="";
@@ -1727,7 +1726,7 @@ if ((GameOver)==bb)
 			
 			
 			
-			if ((dialogIndex==1)){if ((hasClicked==bb)){
+			if ((dialogIndex==1)){if (hasClicked){
 				
 					
 					
@@ -1737,7 +1736,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==2)){if ((hasClicked==bb)){
+			if ((dialogIndex==2)){if (hasClicked){
 					fakehang.CrossFade("FakeHang_Stand");
 					
 					guiDialogText.text="It's all so fuzzy...\n\nI only remember the violence,\n\nthe hate, and the blood...";
@@ -1745,14 +1744,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==3)){if ((hasClicked==bb)){
+			if ((dialogIndex==3)){if (hasClicked){
 					
 					guiDialogText.text="think... THINK...\n\nHe said he hates me...\n\nHe just kept yelling hate over me...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==4)){if ((hasClicked==bb)){
+			if ((dialogIndex==4)){if (hasClicked){
 				
 						
 					noChoice=false; 
@@ -1761,14 +1760,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==5)){if ((hasClicked==bb)){
+			if ((dialogIndex==5)){if (hasClicked){
 					
 					guiDialogText.text="She said I know him, and we all know him... Who?";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==6)){if ((hasClicked==bb)){
+			if ((dialogIndex==6)){if (hasClicked){
 				
 						
 					noChoice=false; 
@@ -1777,21 +1776,21 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==7)){if ((hasClicked==bb)){
+			if ((dialogIndex==7)){if (hasClicked){
 			// Joins the spider queen path at 24. The block for 24 comes later in Update, runs this
 			// same frame and moves on to 40.
 			dialogIndex=24;
 				}
 			}
 			
-			if ((dialogIndex==16)){if ((hasClicked==bb)){
+			if ((dialogIndex==16)){if (hasClicked){
 					
 					guiDialogText.text="She's hiding her true self with fake smiles...\n\nand the monster does have two heads...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==17)){if ((hasClicked==bb)){
+			if ((dialogIndex==17)){if (hasClicked){
 					// Moves back to 15, whose block is later in Update and shows in this same
 					// frame, then moves on to 44.
 					dialogIndex=15;
@@ -1799,28 +1798,28 @@ if ((GameOver)==bb)
 			}
 			
 			
-			if ((dialogIndex==26)){if ((hasClicked==bb)){
+			if ((dialogIndex==26)){if (hasClicked){
 					
 					guiDialogText.text="What nonsense am I thinking? He doesn't exist,\n\nI imagined him!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==27)){if ((hasClicked==bb)){
+			if ((dialogIndex==27)){if (hasClicked){
 					// Goes back to the first choice at 4. That block is earlier in Update, so the
 					// choice shows on the next frame while hasClicked is still true.
 					dialogIndex=4;
 				}
 			}
 			
-			if ((dialogIndex==14)){if ((hasClicked==bb)){
+			if ((dialogIndex==14)){if (hasClicked){
 				
 					guiDialogText.text="The monster can't hurt me... He's mad and has two heads\n\nfor one mouth...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==15)){if ((hasClicked==bb)){
+			if ((dialogIndex==15)){if (hasClicked){
 					
 					guiDialogText.text="Two minds for one mouth, making him crazy... Mother was evil\n\nbut not crazy, she's the manipulative type, using\n\ntreachery over violence...";
 					// Moved to 44, so the next press reaches 45 and then the choice at 46.
@@ -1829,14 +1828,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==45)){if ((hasClicked==bb)){
+			if ((dialogIndex==45)){if (hasClicked){
 				
 					guiDialogText.text="Father was violent, but the monster said he was not father...\n\nMaybe he was lying? He's a real bad guy after all...\n\nTrying to corrupt my thoughts, just like mother...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==24)){if ((hasClicked==bb)){
+			if ((dialogIndex==24)){if (hasClicked){
 				
 					
 					guiDialogText.text="My best friend said beware of the spider queen...\n\nWas it her?";
@@ -1845,19 +1844,19 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==41)){if ((hasClicked==bb)){
+			if ((dialogIndex==41)){if (hasClicked){
 					
 					guiDialogText.text="He also said I should beware of her because she can convince\n\nme to give up... I don't think she had any bad intention toward\n\nanybody... No, she can't be the monster...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==42)){if ((hasClicked==bb)){
+			if ((dialogIndex==42)){if (hasClicked){
 					dialogIndex=4;
 				}
 			}
 			
-			if ((dialogIndex==46)){if ((hasClicked==bb)){
+			if ((dialogIndex==46)){if (hasClicked){
 					
 					
 					noChoice=false; 
@@ -1866,14 +1865,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==66)){if ((hasClicked==bb)){
+			if ((dialogIndex==66)){if (hasClicked){
 					// Joins the top row's path at 47, whose block comes next and runs this same
 					// frame.
 					dialogIndex=47;
 				}
 			}
 			
-			if ((dialogIndex==47)){if ((hasClicked==bb)){
+			if ((dialogIndex==47)){if (hasClicked){
 				
 					guiDialogText.text="No... I'm lying to myself, i can feel it...";
 					// Moved to 55, so the next press reaches 56.
@@ -1882,14 +1881,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==56)){if ((hasClicked==bb)){
+			if ((dialogIndex==56)){if (hasClicked){
 				
 					guiDialogText.text="...me?";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==57)){if ((hasClicked==bb)){
+			if ((dialogIndex==57)){if (hasClicked){
 				
 				// Queues the flute, which Update plays on the next frame.
 				playedSound=4;
@@ -1901,42 +1900,42 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==58)){if ((hasClicked==bb)){
+			if ((dialogIndex==58)){if (hasClicked){
 					
 					guiDialogText.text="I did kept my hate inside myself as I could barely move my\n\nhead and not talk at all, except in my mind! Making the\n\nbiggest Mind Time bomb ever!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==59)){if ((hasClicked==bb)){
+			if ((dialogIndex==59)){if (hasClicked){
 					
 					guiDialogText.text="I did turned into a fucked up mad monster somewhere, inside\n\nme! Deep into my own subconscience!\n\nAND I DO HATE MYSELF FOR THOSE THOUGHTS!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==60)){if ((hasClicked==bb)){
+			if ((dialogIndex==60)){if (hasClicked){
 				
 					guiDialogText.text="But how is that even possible?\n\nI can't move! I can't talk! I can't hurt a dying fly\n\nwithout falling on the ground trying!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==61)){if ((hasClicked==bb)){
+			if ((dialogIndex==61)){if (hasClicked){
 					
 					guiDialogText.text="I can move my hand a bit...\n\nAnd I know where father keep his gun...\n\nAnd my conscience will hide me deep inside you...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==62)){if ((hasClicked==bb)){
+			if ((dialogIndex==62)){if (hasClicked){
 				
 					guiDialogText.text="Now, MONSTER... We are between death and life...\n\nWith strong will we might be able to survive.\n\nBut do we even want to live over this?";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==63)){if ((hasClicked==bb)){
+			if ((dialogIndex==63)){if (hasClicked){
 					
 					fakehang.CrossFade("FakeHang_Stand");
 					
@@ -1946,7 +1945,7 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==64)){if ((hasClicked==bb)){
+			if ((dialogIndex==64)){if (hasClicked){
 					
 					fakehang.CrossFade("FakeHang_Talk");
 					
@@ -1958,14 +1957,14 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==73)){if ((hasClicked==bb)){
+			if ((dialogIndex==73)){if (hasClicked){
 								fakehang.CrossFade("FakeHang_Talk");
 					guiDialogText.text="I think i'll stay here, until someone decides for me if I should\n\ndie. I'm almost even happier here anyway, here I can talk...\n\nand maybe over time, I may move, run, do whatever I want...";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==83)){if ((hasClicked==bb)){
+			if ((dialogIndex==83)){if (hasClicked){
 					
 					fakehang.CrossFade("FakeHang_Talk");
 					guiDialogText.text="No way... my life was already hell, and rage was the only thing\n\nthat kept me alive... Now that it's all gone...\n\nI can die at ease... Stop the madness.";
@@ -1993,7 +1992,7 @@ if ((GameOver)==bb)
 					hasClicked=false;
 			}
 			
-			if ((dialogIndex==88)){if ((hasClicked==bb)){
+			if ((dialogIndex==88)){if (hasClicked){
 					
 					fakehang.CrossFade("FakeHang_Talk");
 					guiDialogText.text="You never know! Maybe good things will happen!\n\nEverything will be new, bad things, good things...\n\nI want to try!";
@@ -2001,21 +2000,21 @@ if ((GameOver)==bb)
 				}
 			}
 			
-			if ((dialogIndex==89)){if ((hasClicked==bb)){
+			if ((dialogIndex==89)){if (hasClicked){
 					
 					guiDialogText.text="You will live in prison or psychiatric hospital!\n\nWhat kind of good thing do you think will happen?";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==90)){if ((hasClicked==bb)){
+			if ((dialogIndex==90)){if (hasClicked){
 				
 					guiDialogText.text="I don't know, and it doesn't matters! Little things can bring\n\njoys, even just watching the sky... or hearing songs,\n\nimagining things, reading books, eat foods!";
 					hasClicked=false;
 				}
 			}
 			
-			if ((dialogIndex==91)){if ((hasClicked==bb)){
+			if ((dialogIndex==91)){if (hasClicked){
 				
 					guiDialogText.text="From where I am, I don't need much to\n\nFeel good, I want to try, I want to breath\n\nI want to live";
 					hasClicked=false;
