@@ -183,10 +183,9 @@ if (GameOver)
 		if (!(guiTextIsOpaque))
 		if (guiDialogText.material.color.a < 1)
 		{
-			var lol = guiDialogText.material.color.a + 1 * Time.deltaTime;
-			var foo = guiDialogText.material.color; 
-			foo.a = lol; 
-			guiDialogText.material.color = foo;
+			var color = guiDialogText.material.color;
+			color.a += Time.deltaTime;
+			guiDialogText.material.color = color;
 			
 		} else {
 			guiTextIsOpaque = true;
@@ -220,10 +219,9 @@ if (GameOver)
 					dialogIndex+=1;
 					// Sets the text alpha to 0 so the next line fades in, and starts the fade with
 					// the flag below.
-					var c= 0;
-					var j = guiDialogText.material.color; 
-					j.a = c; 
-					guiDialogText.material.color= j;
+					var color = guiDialogText.material.color;
+					color.a = 0;
+					guiDialogText.material.color = color;
 					guiTextIsOpaque=false;
 					hasClicked=true;
 				}
@@ -265,10 +263,9 @@ if (GameOver)
 						// the offsets breaks every branch.
 						if (new Rect((float)175, (float)130, (float)757, (float)30).Contains(Input.mousePosition)){
 							dialogIndex+=1;
-							var c2= 0;
-							var j2 = guiDialogText.material.color; 
-							j2.a = c2; 
-							guiDialogText.material.color = j2;
+							var color = guiDialogText.material.color;
+							color.a = 0;
+							guiDialogText.material.color = color;
 							guiTextIsOpaque=false;
 							cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
 							noChoice=true;
@@ -278,10 +275,9 @@ if (GameOver)
 							// A step from a choice must not land on an index that another branch
 							// already uses, or the two paths merge.
 							dialogIndex+=10;
-							var c10= 0;
-							var j10 = guiDialogText.material.color; 
-							j10.a = c10; 
-							guiDialogText.material.color = j10;
+							var color = guiDialogText.material.color;
+							color.a = 0;
+							guiDialogText.material.color = color;
 							guiTextIsOpaque=false;
 							cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
 							noChoice=true;
@@ -289,10 +285,9 @@ if (GameOver)
 						}
 						if (new Rect((float)175, (float)30, (float)757, (float)30).Contains(Input.mousePosition)){
 							dialogIndex+=20;
-							var c20= 0;
-							var j20 = guiDialogText.material.color; 
-							j20.a = c20; 
-							guiDialogText.material.color = j20;
+							var color = guiDialogText.material.color;
+							color.a = 0;
+							guiDialogText.material.color = color;
 							guiTextIsOpaque=false;
 							cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
 							noChoice=true;
