@@ -232,21 +232,21 @@ if (GameOver)
 				// matches.
 				if ((noChoice==false)){
 					
-					if (new Rect((float)175, (float)130, (float)757, (float)30).Contains(Input.mousePosition)){
+					if (new Rect(175, 130, 757, 30).Contains(Input.mousePosition)){
 						cursor.transform.localPosition= new Vector3(0.24f, -0.09f, 0.3f);
-					} else if (new Rect((float)175, (float)80, (float)757, (float)30).Contains(Input.mousePosition)){
+					} else if (new Rect(175, 80, 757, 30).Contains(Input.mousePosition)){
 						cursor.transform.localPosition= new Vector3(0.24f, -0.118f, 0.3f);
-					} else if (new Rect((float)175, (float)30, (float)757, (float)30).Contains(Input.mousePosition)){
+					} else if (new Rect(175, 30, 757, 30).Contains(Input.mousePosition)){
 						cursor.transform.localPosition= new Vector3(0.24f, -0.146f, 0.3f);
 					} else {
 						// Moving the cursor to the origin hides the marker when the mouse is off
 						// all three rows.
-						cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
+						cursor.transform.localPosition= new Vector3(0, 0, 0);
 					}
 					
 					// A click outside all three rows only plays the click sound. The index stays
 					// the same, and noChoice and hasClicked don't change.
-					if (Input.GetMouseButtonDown((int)0)){
+					if (Input.GetMouseButtonDown(0)){
 
 
 						if (!audio.isPlaying)
@@ -261,17 +261,17 @@ if (GameOver)
 						// row adds 20. For example, a choice shown at index 2 leads to 3, 12 or
 						// 22. Every step number below is laid out around this rule, so changing
 						// the offsets breaks every branch.
-						if (new Rect((float)175, (float)130, (float)757, (float)30).Contains(Input.mousePosition)){
+						if (new Rect(175, 130, 757, 30).Contains(Input.mousePosition)){
 							dialogIndex+=1;
 							var color = guiDialogText.material.color;
 							color.a = 0;
 							guiDialogText.material.color = color;
 							guiTextIsOpaque=false;
-							cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
+							cursor.transform.localPosition= new Vector3(0, 0, 0);
 							noChoice=true;
 							hasClicked=true;
 						}
-						if (new Rect((float)175, (float)80, (float)757, (float)30).Contains(Input.mousePosition)){
+						if (new Rect(175, 80, 757, 30).Contains(Input.mousePosition)){
 							// A step from a choice must not land on an index that another branch
 							// already uses, or the two paths merge.
 							dialogIndex+=10;
@@ -279,17 +279,17 @@ if (GameOver)
 							color.a = 0;
 							guiDialogText.material.color = color;
 							guiTextIsOpaque=false;
-							cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
+							cursor.transform.localPosition= new Vector3(0, 0, 0);
 							noChoice=true;
 							hasClicked=true;
 						}
-						if (new Rect((float)175, (float)30, (float)757, (float)30).Contains(Input.mousePosition)){
+						if (new Rect(175, 30, 757, 30).Contains(Input.mousePosition)){
 							dialogIndex+=20;
 							var color = guiDialogText.material.color;
 							color.a = 0;
 							guiDialogText.material.color = color;
 							guiTextIsOpaque=false;
-							cursor.transform.localPosition= new Vector3((float)0, (float)0, (float)0);
+							cursor.transform.localPosition= new Vector3(0, 0, 0);
 							noChoice=true;
 							hasClicked=true;
 						}
@@ -315,7 +315,7 @@ if (GameOver)
 			
 			if ((dialogIndex==1)){if (hasClicked){
 				
-					Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vbaby.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="gnnnnNNNNNnn...";
 					hasClicked=false;
 				}
@@ -339,7 +339,7 @@ if (GameOver)
 					
 						// Only queues the cry; Update plays it on the next frame.
 						playedSound=1;
-						Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
+						Vbaby.localScale=new Vector3(1, 1, 1);
 						baby.CrossFade("Baby_Gnaaaaaa",1.00f);
 					
 					
@@ -359,7 +359,7 @@ if (GameOver)
 			// time through 28.
 			if ((dialogIndex==22)){if (hasClicked){
 				
-					Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vbaby.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="nnnnnnn...";
 					hasClicked=false;
 				}
@@ -396,7 +396,7 @@ if (GameOver)
 			
 			if ((dialogIndex==27)){if (hasClicked){
 					
-					Vbaby.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vbaby.localScale=new Vector3(1, 1, 1);
 					baby.CrossFade("Baby_zzzz",1.50f);
 					
 					guiDialogText.text="zzzz...";
@@ -445,7 +445,7 @@ if (GameOver)
 			
 			if ((dialogIndex==1)){if (hasClicked){
 				
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Oh dear, it's you my son, how do you do?";
 					hasClicked=false;
 				}
@@ -462,7 +462,7 @@ if (GameOver)
 			
 			if ((dialogIndex==3)){if (hasClicked){
 					
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Not now, mommy is busy";
 					hasClicked=false;
 				}
@@ -510,7 +510,7 @@ if (GameOver)
 			
 			if ((dialogIndex==12)){if (hasClicked){
 				
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
 					
@@ -534,7 +534,7 @@ if (GameOver)
 			
 			if ((dialogIndex==54)){if (hasClicked){
 					
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 						mother.CrossFade("Mother_Stand",0.2f);
 					
@@ -548,7 +548,7 @@ if (GameOver)
 			if ((dialogIndex==63)){if (hasClicked){
 					
 					
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="And that's why mummy loves you! Now please stop being\n\nimpolite!! Just go play in your room!";
 					hasClicked=false;
@@ -574,7 +574,7 @@ if (GameOver)
 			}
 			
 			if ((dialogIndex==74)){if (hasClicked){
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
 					
@@ -586,7 +586,7 @@ if (GameOver)
 			
 			if ((dialogIndex==22)){if (hasClicked){
 					
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Why do you look so serious? Smile!";
 					hasClicked=false;
 				}
@@ -602,7 +602,7 @@ if (GameOver)
 			
 			if ((dialogIndex==24)){if (hasClicked){
 					
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
 					
@@ -684,7 +684,7 @@ if (GameOver)
 			
 			
 			if ((dialogIndex==85)){if (hasClicked){
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
 					
@@ -694,7 +694,7 @@ if (GameOver)
 			}
 			
 			if ((dialogIndex==95)){if (hasClicked){
-					Vmother.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmother.localScale=new Vector3(1, 1, 1);
 					
 						mother.CrossFade("Mother_Up",0.2f);
 					
@@ -721,7 +721,7 @@ if (GameOver)
 			// The spider queen's choice at 3 leads to 4, 13 or 23, and her choice at 6 leads to 7,
 			// 16 or 26.
 			if ((dialogIndex==0)){
-				VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+				VspiderQueen.localScale=new Vector3(1, 1, 1);
 				guiDialogText.text="Heeeey sweetheart!";
 			}
 			
@@ -735,7 +735,7 @@ if (GameOver)
 			
 			if ((dialogIndex==2)){if (hasClicked){
 				
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="You had a very hard time my poor little boy, come here let\n\nme hug you...";
 					hasClicked=false;
 				}
@@ -763,7 +763,7 @@ if (GameOver)
 			
 			if ((dialogIndex==5)){if (hasClicked){
 					
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="You can't blame yourself for all the suffering done, it's not\n\nyour fault at all. You didn't know how things would turn out.\n\nYou only asked for a taste of a hug, that was so cute!";
 					hasClicked=false;
 				}
@@ -796,7 +796,7 @@ if (GameOver)
 			
 			if ((dialogIndex==9)){if (hasClicked){
 					
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="I understand your pain... I'm truly sorry for you... come here,\n\nI'll make you forget everything, I'll give you all the love\n\nyou didn't have...";
 					hasClicked=false;
@@ -842,7 +842,7 @@ if (GameOver)
 			
 			if ((dialogIndex==18)){if (hasClicked){
 					
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="You're brave... you choose to fight even though everything is\n\nso messed up! I wonder if we saw the same thing though...\n\nAnyway, I hope you will find enough hope to fight reality.";
 					hasClicked=false;
@@ -889,7 +889,7 @@ if (GameOver)
 			
 			if ((dialogIndex==28)){if (hasClicked){
 					
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="You should calm down, You're blaming the wrong person.\n\nFeelings are talking, not you.";
 					// Set to 6, but hasClicked is cleared. The step-6 choice block does not run on
@@ -916,7 +916,7 @@ if (GameOver)
 			
 			
 			if ((dialogIndex==13)){if (hasClicked){
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Come here my boy...";
 					hasClicked=false;
 				}
@@ -935,7 +935,7 @@ if (GameOver)
 			
 			if ((dialogIndex==61)){if (hasClicked){
 					
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="Don't fight against everything, let things go and just get\n\npleasure where you can, when you find some...";
 					hasClicked=false;
@@ -952,7 +952,7 @@ if (GameOver)
 			
 			if ((dialogIndex==23)){if (hasClicked){
 				
-					VspiderQueen.localScale=new Vector3((float)1, (float)1, (float)1);
+					VspiderQueen.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Fine, no need to freak out...";
 					hasClicked=false;
 				}
@@ -995,7 +995,7 @@ if (GameOver)
 			
 			if ((dialogIndex==1)){if (hasClicked){
 				
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					guiDialogText.text="Heeeey if it isn't my best friend! What's up?";
 					hasClicked=false;
@@ -1012,7 +1012,7 @@ if (GameOver)
 			
 			if ((dialogIndex==3)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Yeah I saw it all, I saw everything, but the monster burned\n\nmy eye, it did hurt a lot! But everything's fine now, right?\n\nHe can keep my eye... Let's do something fun.. Let's play!";
 					hasClicked=false;
 				}
@@ -1030,7 +1030,7 @@ if (GameOver)
 			
 			if ((dialogIndex==5)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="It's the monster... when he appeared, everything went blurry!\n\nI felt like disappearing for a while... Then I was here, dunno\n\nwhy... Anyway, now I can forget about dating girls...";
 					hasClicked=false;
 				}
@@ -1046,7 +1046,7 @@ if (GameOver)
 			
 			if ((dialogIndex==7)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Hahahahahaha! You're right, and since we're dead, we should\n\njust have some fun, ease our mind by playing some games!";
 					hasClicked=false;
 				}
@@ -1079,7 +1079,7 @@ if (GameOver)
 			if ((dialogIndex==14)){if (hasClicked){
 					VbestFriend.localScale=new Vector3(0.01f, 0.01f, 0.01f);
 								bestFriend.CrossFade("BestFriend_Stand",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="We don't need to move, actually, we never needed to move\n\nto play together!";
 					hasClicked=false;
 				}
@@ -1095,7 +1095,7 @@ if (GameOver)
 			}
 			
 			if ((dialogIndex==16)){if (hasClicked){
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Yeah we did all that, and we can do it again right now!\n\nCome on, let's do it!";
 					hasClicked=false;
 				}
@@ -1111,7 +1111,7 @@ if (GameOver)
 			}
 			
 			if ((dialogIndex==18)){if (hasClicked){
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Huuumm... Maybe you should rest a bit, you look tired...";
 					hasClicked=false;
 				}
@@ -1131,7 +1131,7 @@ if (GameOver)
 			
 			if ((dialogIndex==37)){if (hasClicked){
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="Arrrr whatever... We'll talk again later!";
 					hasClicked=false;
 				}
@@ -1149,7 +1149,7 @@ if (GameOver)
 			if ((dialogIndex==25)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Down",0.3f);
 					
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="You're starting to freak me out buddy, what the hell are you\n\ntalking about?";
 					// Moved to 60, so the next press reaches 61, the third choice.
@@ -1170,7 +1170,7 @@ if (GameOver)
 			
 			if ((dialogIndex==62)){if (hasClicked){
 				bestFriend.CrossFade("BestFriend_Hey",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="That's what you think, I'll get you next time!";
 					hasClicked=false;
 				}
@@ -1189,7 +1189,7 @@ if (GameOver)
 			
 			if ((dialogIndex==81)){if (hasClicked){
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="Yeah you had a hug with that spider queen now your best\n\nfriend can be forgotten... whatever man...";
 					hasClicked=false;
@@ -1221,7 +1221,7 @@ if (GameOver)
 			
 			if ((dialogIndex==74)){if (hasClicked){
 					
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					bestFriend.CrossFade("BestFriend_Stand",0.3f);
 					
 					guiDialogText.text="Don't worry, I understand... it doesn't matters to me, you\n\nknow. I'm still in your memory, in fact it only matters to you!\n\nFarewell, buddy...";
@@ -1231,7 +1231,7 @@ if (GameOver)
 			
 			if ((dialogIndex==75)){if (hasClicked){
 					
-					VbestFriend.localScale=new Vector3((float)1, (float)1, (float)1);
+					VbestFriend.localScale=new Vector3(1, 1, 1);
 					bestFriend.CrossFade("BestFriend_Hey",0.3f);
 					guiDialogText.text="One last word : Beware of the Spider Queen!\n\nShe can convince you to give up!";
 					hasClicked=false;
@@ -1283,7 +1283,7 @@ if (GameOver)
 			// 38.
 			if ((dialogIndex==0)){
 				maid.CrossFade("Maid_Blabla",0.3f);	// starting animation
-				Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+				Vmaid.localScale=new Vector3(1, 1, 1);
 				guiDialogText.text= "My my, it's so dirty!" ;
 			}
 			
@@ -1298,7 +1298,7 @@ if (GameOver)
 			
 			if ((dialogIndex==2)){if (hasClicked){
 					maid.CrossFade("Maid_Blabla",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I've got to clean everything, it's sooooo dirty!";
 					hasClicked=false;
 				}
@@ -1314,7 +1314,7 @@ if (GameOver)
 			
 			if ((dialogIndex==4)){if (hasClicked){
 						maid.CrossFade("Maid_Blabla",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I must clean everything, i see dirty messy everywhere!";
 					hasClicked=false;
 				}
@@ -1333,7 +1333,7 @@ if (GameOver)
 			
 			if ((dialogIndex==6)){if (hasClicked){
 				maid.CrossFade("Maid_Blabla",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I would, but I can't, I lost my hand, but as soon\n\nas I find them, I will!";
 					hasClicked=false;
 				}
@@ -1359,7 +1359,7 @@ if (GameOver)
 			
 			if ((dialogIndex==25)){if (hasClicked){
 				maid.CrossFade("Maid_Blabla",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="If you don't know, how would I know? I'm not supposed\n\nto be here...";
 					hasClicked=false;
 				}
@@ -1375,7 +1375,7 @@ if (GameOver)
 			
 			if ((dialogIndex==16)){if (hasClicked){
 						maid.CrossFade("Maid_Blabla",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I remember... I was cleaning in the hall, and then I heard the\n\nscreams, objects being crushed in the living room... so I went\n\nto see if some accident happened and then...I saw the monster...";
 					hasClicked=false;
 				}
@@ -1404,7 +1404,7 @@ if (GameOver)
 					// Queues the scream, which Update plays on the next frame.
 					playedSound=2;
 					maid.CrossFade("Maid_FreakOut",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="MY NECK!! MY NECK IS BROKEN!!";
 					hasClicked=false;
 				}
@@ -1413,7 +1413,7 @@ if (GameOver)
 			if ((dialogIndex==38)){if (hasClicked){
 					playedSound=2;
 					maid.CrossFade("Maid_FreakOut",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="THIS CAN'T BE POSSIBLE!!";
 					hasClicked=false;
 				}
@@ -1452,7 +1452,7 @@ if (GameOver)
 			
 			if ((dialogIndex==23)){if (hasClicked){
 				maid.CrossFade("Maid_Blabla",0.3f);
-					Vmaid.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmaid.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="You do know him... as we all do know him... go and talk to\n\nhim. Please... Make this nightmare stop...";
 					hasClicked=false;
 				}
@@ -1498,7 +1498,7 @@ if (GameOver)
 				playedSound=3;
 			}
 				monster.CrossFade("Monster_Monster");
-				Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+				Vmonster.localScale=new Vector3(1, 1, 1);
 				guiDialogText.text="YAAAAAAAAAAARRRRRHH!!";
 			}
 			
@@ -1515,7 +1515,7 @@ if (GameOver)
 			if ((dialogIndex==2)){if (hasClicked){
 					
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="FUCK YOU! YOU PIECE OF SHIT!! I'LL EAT YOUR FLESH,\n\nI'LL EAT YOUR BONES, AND I'LL RAPE YOUR SOUL!!\n\nI'LL EAT YOU ALIVE FROM YOUR TOE TO YOUR BRAIN!!";
 					hasClicked=false;
 				}
@@ -1546,7 +1546,7 @@ if (GameOver)
 			
 			if ((dialogIndex==4)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					
 					guiDialogText.text="I'LL BITE YOUR EYE BALL AND COOK YOUR BRAIN\n\nI WILL FUCKING TWIST YOUR LEGS TO STICKY SHIT!!";
 					hasClicked=false;
@@ -1567,7 +1567,7 @@ if (GameOver)
 			
 			if ((dialogIndex==6)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="YOUR GOD WILL LET ME RAPE YOU DEAD BODY OVER\n\nAND OVER AND YOU WILL ENDURE SILENTLY AS YOU\n\nWON'T BE ABLE TO DO ANYTHING AT ALL!!";
 					hasClicked=false;
 				}
@@ -1592,7 +1592,7 @@ if (GameOver)
 			
 			if ((dialogIndex==15)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I'LL HAUNT YOUR DEAD SOUL AND SCREW IT!! I'LL USE\n\nYOUR DEAD SKIN TO WIPE MY ASS WHILE I'LL CRUSH\n\nYOUR SANITY AND MIND";
 					hasClicked=false;
 				}
@@ -1609,7 +1609,7 @@ if (GameOver)
 			
 			if ((dialogIndex==26)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I'VE CRUSHED YOUR CHEST SO YOUR RIBS SPLASHED\n\nTHROUGH YOU AND SPRUNG OUT FROM YOUR BACK!!";
 					hasClicked=false;
 				}
@@ -1625,7 +1625,7 @@ if (GameOver)
 			
 			if ((dialogIndex==28)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I'LL MAKE YOU SWALLOW YOUR OWN BALLS!!";
 					hasClicked=false;
 				}
@@ -1641,7 +1641,7 @@ if (GameOver)
 			
 			if ((dialogIndex==30)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="YOU'RE SUCH A FAGGOT YOU DON'T NEED BALLS!";
 					hasClicked=false;
 				}
@@ -1657,7 +1657,7 @@ if (GameOver)
 			
 			if ((dialogIndex==32)){if (hasClicked){
 					monster.CrossFade("Monster_Monster");
-					Vmonster.localScale=new Vector3((float)1, (float)1, (float)1);
+					Vmonster.localScale=new Vector3(1, 1, 1);
 					guiDialogText.text="I AM A MONSTER!!\n\nI AM A MURDERER!!\n\nAND I FUCKING HATE YOU!!";
 					hasClicked=false;
 				}
