@@ -119,9 +119,8 @@ public class InteractionsScripts : MonoBehaviour
 				{
 					if (!(fullWhite.renderer.material.color.a >= 1))
 					{
-						float num = fullWhite.renderer.material.color.a + 0.2F * Time.deltaTime;
 						Color color = fullWhite.renderer.material.color;
-						color.a = num;
+						color.a += 0.2F * Time.deltaTime;
 						fullWhite.renderer.material.color = color;
 					}
 					else if (!music.isPlaying)
@@ -151,9 +150,8 @@ public class InteractionsScripts : MonoBehaviour
 		{
 			if (!(dialogCursor.renderer.material.color.a >= 1))
 			{
-				float num2 = dialogCursor.renderer.material.color.a + (1 * Time.deltaTime);
 				Color color2 = dialogCursor.renderer.material.color;
-				color2.a = num2;
+				color2.a += Time.deltaTime;
 				dialogCursor.renderer.material.color = color2;
 			}
 			else
@@ -166,9 +164,8 @@ public class InteractionsScripts : MonoBehaviour
 		{
 			if (!(dialogCursor.renderer.material.color.a <= 0))
 			{
-				float num3 = dialogCursor.renderer.material.color.a - (3 * Time.deltaTime);
 				Color color3 = dialogCursor.renderer.material.color;
-				color3.a = num3;
+				color3.a -= 3 * Time.deltaTime;
 				dialogCursor.renderer.material.color = color3;
 			}
 			else
@@ -235,7 +232,7 @@ public class InteractionsScripts : MonoBehaviour
 			}
 			CamScriptGO.transform.position = camMainPosition.position;
 			CamScriptGO.transform.rotation = camMainPosition.rotation;
-			((Animation)dialogBox.GetComponent(typeof(Animation))).animation.Play("DialogBoxOut");
+			dialogBox.animation.Play("DialogBoxOut");
 			dialogMode = false;
 			dialogModeSwitch = false;
 		}
@@ -244,9 +241,8 @@ public class InteractionsScripts : MonoBehaviour
 		{
 			if (!(message.renderer.material.color.a >= 1))
 			{
-				float num4 = message.renderer.material.color.a + 0.2F * Time.deltaTime;
 				Color color4 = message.renderer.material.color;
-				color4.a = num4;
+				color4.a += 0.2F * Time.deltaTime;
 				message.renderer.material.color = color4;
 			}
 		}
@@ -254,9 +250,8 @@ public class InteractionsScripts : MonoBehaviour
 		{
 			if (!(message.renderer.material.color.a <= 0))
 			{
-				float num5 = message.renderer.material.color.a - 0.5F * Time.deltaTime;
 				Color color5 = message.renderer.material.color;
-				color5.a = num5;
+				color5.a -= 0.5F * Time.deltaTime;
 				message.renderer.material.color = color5;
 			}
 		}
@@ -273,9 +268,8 @@ public class InteractionsScripts : MonoBehaviour
 				if (other.gameObject.tag != "Mirror")
 				{
 					dialCursorIsOpaque = false;
-					int num = 0;
 					Color color = dialogCursor.renderer.material.color;
-					color.a = num;
+					color.a = 0;
 					dialogCursor.renderer.material.color = color;
 					// Scaling to 1 shows the cursor; 0.01 elsewhere hides it while keeping the
 					// object.
@@ -292,9 +286,8 @@ public class InteractionsScripts : MonoBehaviour
 				if (other.gameObject.tag == "Mirror")
 				{
 					dialCursorIsOpaque = false;
-					int num2 = 0;
 					Color color2 = dialogCursor.renderer.material.color;
-					color2.a = num2;
+					color2.a = 0;
 					dialogCursor.renderer.material.color = color2;
 					dialogCursor.transform.localScale = new Vector3(1, 1, 1);
 					dialCursorSwitch = true;
@@ -303,9 +296,8 @@ public class InteractionsScripts : MonoBehaviour
 			if (HowManyWin == 7 && other == exitCollider && !lastSwitch)
 			{
 				exit.Play();
-				int num3 = 0;
 				Color color3 = fullWhite.renderer.material.color;
-				color3.a = num3;
+				color3.a = 0;
 				fullWhite.renderer.material.color = color3;
 				fullWhite.localScale = new Vector3(1, 1, 1);
 				// Reuses textTimeTrigger as the one-second delay before the white fade.
@@ -329,9 +321,8 @@ public class InteractionsScripts : MonoBehaviour
 						((BlackScreen)Camera.main.GetComponent(typeof(BlackScreen))).fadeSpeed = 1.5F;
 						Camera.main.SendMessage("Start");
 						dialCursorIsOpaque = true;
-						int num = 1;
 						Color color = dialogCursor.renderer.material.color;
-						color.a = num;
+						color.a = 1;
 						dialogCursor.renderer.material.color = color;
 						dialogCursor.transform.localScale = new Vector3(0.01F, 0.01F, 0.01F);
 						CSScript.playerControl = false;
@@ -344,7 +335,7 @@ public class InteractionsScripts : MonoBehaviour
 						camMainPosition.rotation = CamScriptGO.transform.rotation;
 						CamScriptGO.transform.position = camDialPosition.position;
 						CamScriptGO.transform.rotation = camDialPosition.rotation;
-						((Animation)dialogBox.GetComponent(typeof(Animation))).animation.Play("DialogBoxIn");
+						dialogBox.animation.Play("DialogBoxIn");
 						textTimeTrigger = Time.time + 1;
 						// The speaker index is one past the win count, so the first character is 1
 						// and the mirror, at six wins, is 7.
@@ -359,9 +350,8 @@ public class InteractionsScripts : MonoBehaviour
 				((BlackScreen)Camera.main.GetComponent(typeof(BlackScreen))).fadeSpeed = 1.5F;
 				Camera.main.SendMessage("Start");
 				dialCursorIsOpaque = true;
-				int num2 = 1;
 				Color color2 = dialogCursor.renderer.material.color;
-				color2.a = num2;
+				color2.a = 1;
 				dialogCursor.renderer.material.color = color2;
 				dialogCursor.transform.localScale = new Vector3(0.01F, 0.01F, 0.01F);
 				CSScript.playerControl = false;
@@ -373,7 +363,7 @@ public class InteractionsScripts : MonoBehaviour
 				camMainPosition.rotation = CamScriptGO.transform.rotation;
 				CamScriptGO.transform.position = camDialPosition.position;
 				CamScriptGO.transform.rotation = camDialPosition.rotation;
-				((Animation)dialogBox.GetComponent(typeof(Animation))).animation.Play("DialogBoxIn");
+				dialogBox.animation.Play("DialogBoxIn");
 				textTimeTrigger = Time.time + 1;
 				displayTextSwitch = true;
 				whosTalking = 7;
@@ -389,9 +379,8 @@ public class InteractionsScripts : MonoBehaviour
 			// Forcing alpha to 1 with the switch on makes the cursor fade out after leaving a
 			// trigger.
 			dialCursorIsOpaque = true;
-			int num = 1;
 			Color color = dialogCursor.renderer.material.color;
-			color.a = num;
+			color.a = 1;
 			dialogCursor.renderer.material.color = color;
 			dialCursorSwitch = true;
 			if (other.gameObject.tag == "Mirror" && !lastTalk && !messageIsInvisible)
