@@ -26,9 +26,8 @@ public class BlackScreen : MonoBehaviour
         // Clamping keeps alpha at its end value once the fade finishes instead of drifting past 0
         // or 1.
         this.alpha = Mathf.Clamp01(this.alpha);
-        float num1 = this.alpha;
         Color color = GUI.color;
-        color.a = num1;
+        color.a = this.alpha;
         GUI.color = color;
         // A negative depth draws this texture above other GUI drawn at higher depth values.
         GUI.depth = this.drawDepth;

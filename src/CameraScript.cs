@@ -30,17 +30,15 @@ public class CameraScript : MonoBehaviour
             this.YRot -= num * 70f * Time.deltaTime;
             // Limits pitch to 55 degrees either way so the view never flips over.
             this.YRot = Mathf.Clamp(this.YRot, -55f, 55f);
-            float num1 = this.YRot;
             Quaternion rotation = base.transform.rotation;
             Vector3 eulerAngles = rotation.eulerAngles;
-            eulerAngles.x = num1;
+            eulerAngles.x = this.YRot;
             rotation.eulerAngles = eulerAngles;
             base.transform.rotation = rotation;
             // Neck angle is base plus pitch, for example base 10 and pitch -20 gives -10.
-            float neckRot = this.NeckRot + this.YRot;
             Quaternion neckRotation = this.HangNeck.rotation;
             Vector3 neckAngles = neckRotation.eulerAngles;
-            neckAngles.z = neckRot;
+            neckAngles.z = this.NeckRot + this.YRot;
             neckRotation.eulerAngles = neckAngles;
             this.HangNeck.rotation = neckRotation;
         }

@@ -33,17 +33,15 @@ public class CameraXRot : MonoBehaviour
             this.XRot += num * 70f * Time.deltaTime;
             // The mouse yaw is limited to 50 degrees either side of Hang's heading.
             this.XRot = Mathf.Clamp(this.XRot, -50f, 50f);
-            float xRotTotal = this.XRotTotal + this.XRot;
             Quaternion rotation = base.transform.rotation;
             Vector3 eulerAngles = rotation.eulerAngles;
-            eulerAngles.y = xRotTotal;
+            eulerAngles.y = this.XRotTotal + this.XRot;
             rotation.eulerAngles = eulerAngles;
             base.transform.rotation = rotation;
             // For example Hang at 90, neck base 10 and mouse yaw 20 gives a neck yaw of 120.
-            float xRotTotal1 = (this.XRotTotal + this.NeckRot) + this.XRot;
             Quaternion neckRotation = this.HangNeck.rotation;
             Vector3 neckAngles = neckRotation.eulerAngles;
-            neckAngles.y = xRotTotal1;
+            neckAngles.y = this.XRotTotal + this.NeckRot + this.XRot;
             neckRotation.eulerAngles = neckAngles;
             this.HangNeck.rotation = neckRotation;
         }
