@@ -31,8 +31,4 @@ public class FakeHangChairMove : MonoBehaviour
 		eulerAngles.y = 180 - (move.eulerAngles.y);
 		tr.eulerAngles = eulerAngles;
 	}
-
-	public FakeHangChairMove()
-	{
-	}
 }

@@ -57,8 +57,4 @@ public class FakeNeckRot : MonoBehaviour
 			HangNeck.rotation = neckRotation;
 		}
 	}
-
-	public FakeNeckRot()
-	{
-	}
 }

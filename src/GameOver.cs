@@ -87,8 +87,4 @@ public class GameOver : MonoBehaviour
 			cursor.transform.position = new Vector3(2, 0, 0);
 		}
 	}
-
-	public GameOver()
-	{
-	}
 }
