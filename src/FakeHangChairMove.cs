@@ -22,8 +22,6 @@ public class FakeHangChairMove : MonoBehaviour
 		// Mirrors the real chair's x and reflects z about 6 (12 - z), so z = 2 on the real chair
 		// puts this copy at z = 10.
 		position.x = move.position.x;
-		tr.position = position;
-		position = tr.position;
 		position.z = 12 - (move.position.z);
 		tr.position = position;
 		Vector3 eulerAngles = tr.eulerAngles;
