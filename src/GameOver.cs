@@ -18,7 +18,7 @@ public class GameOver : MonoBehaviour
 
 	private float waitASec;
 
-	private bool CorpseGarden;
+	private bool loadCorpseGarden;
 
 	private bool exitGame;
 
@@ -33,9 +33,9 @@ public class GameOver : MonoBehaviour
 			audio.Play();
 			soundPlayed = true;
 		}
-		if (CorpseGarden == true && !(Time.time <= waitASec))
+		if (loadCorpseGarden == true && !(Time.time <= waitASec))
 		{
-			CorpseGarden = false;
+			loadCorpseGarden = false;
 			Application.LoadLevel("CorpseGarden");
 		}
 		if (exitGame == true && !(Time.time <= waitASec))
@@ -52,7 +52,7 @@ public class GameOver : MonoBehaviour
 				audio.clip = clic;
 				audio.Play();
 				waitASec = Time.time + 1;
-				CorpseGarden = true;
+				loadCorpseGarden = true;
 			}
 			if (new Rect(305, 180, 140, 60).Contains(mousePos))
 			{

@@ -18,7 +18,7 @@ public class TheEnd : MonoBehaviour
 
 	private float waitASec;
 
-	private bool CorpseGarden;
+	private bool loadCorpseGarden;
 
 	private bool exitGame;
 
@@ -42,14 +42,14 @@ public class TheEnd : MonoBehaviour
 		}
 		// The click sets waitASec one second ahead so the click sound can play before the scene
 		// loads or the game quits.
-		if (CorpseGarden == true && !(Time.time <= waitASec))
+		if (loadCorpseGarden == true && !(Time.time <= waitASec))
 		{
-			CorpseGarden = false;
+			loadCorpseGarden = false;
 			Application.LoadLevel("CorpseGarden");
 		}
 		if (exitGame == true && !(Time.time <= waitASec))
 		{
-			CorpseGarden = false;
+			loadCorpseGarden = false;
 			Application.Quit();
 		}
 		if (Input.GetMouseButtonDown(0))
@@ -61,7 +61,7 @@ public class TheEnd : MonoBehaviour
 				audio.clip = clic;
 				audio.Play();
 				waitASec = Time.time + 1;
-				CorpseGarden = true;
+				loadCorpseGarden = true;
 			}
 			if (new Rect(800, 35, 80, 50).Contains(mousePos))
 			{
